@@ -1,0 +1,4 @@
+public enum EGameWindow
+{
+    wnd_big_win
+}
