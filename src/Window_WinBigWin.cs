@@ -8,7 +8,7 @@ public class Window_WinBigWin : WindowBase
     public GameObject moneyLabel;
     float winAmount;
     float totalBetMul;
-    float limitBattom;
+    float limitBottom;
     float limitTop;
 
     public Texture2D[] textures;
@@ -55,7 +55,7 @@ public class Window_WinBigWin : WindowBase
         winAmount = (float)data[0];
 
         totalBetMul = (float)data[1];
-        limitBattom = (float)data[2];
+        limitBottom = (float)data[2];
         limitTop = (float)data[3];
 
         SoundManager.SetBgMusicVolume(0);
@@ -89,9 +89,9 @@ public class Window_WinBigWin : WindowBase
     IEnumerator hideD()
     {
         yield return new WaitForSeconds(0.6f);
-        // Count-up time grows from 3 s at limitBattom to 5 s at limitTop; e.g. bottom 1, top 11,
+        // Count-up time grows from 3 s at limitBottom to 5 s at limitTop; e.g. bottom 1, top 11,
         // bet 6 gives 3 + 0.5 × 2 = 4 s.
-        float du = 3.0f + (totalBetMul - limitBattom) / (limitTop - limitBattom) * 2.0f;
+        float du = 3.0f + (totalBetMul - limitBottom) / (limitTop - limitBottom) * 2.0f;
         TweenValue tv = TweenValue.BeginUILabel(moneyLabel, moneyLabel.transform, du, 0, winAmount, "{0:0}");
         tv.callWhenFinished = "OnEndTweenMoney";
 
