@@ -12,7 +12,7 @@ public class ScreenBase
 {
     public float backGroundVolume = 1;
 
-    public float GetBackGroungVolume()
+    public float GetBackGroundVolume()
     {
         return backGroundVolume;
     }

@@ -135,7 +135,7 @@ public class Window_WinBigWin : WindowBase
     {
         base.hide();
         // Restores the music that Init muted.
-        SoundManager.SetBgMusicVolume(ScreenManager.get_current_screen().GetBackGroungVolume());
+        SoundManager.SetBgMusicVolume(ScreenManager.get_current_screen().GetBackGroundVolume());
     }
 
 
