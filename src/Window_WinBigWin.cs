@@ -52,11 +52,11 @@ public class Window_WinBigWin : WindowBase
 
         // Expects at least four values: win amount, bet multiplier, lower limit, upper limit.
         float[] data = (float[])init_params;
-        winAmount = (float)data[0];
+        winAmount = data[0];
 
-        totalBetMul = (float)data[1];
-        limitBottom = (float)data[2];
-        limitTop = (float)data[3];
+        totalBetMul = data[1];
+        limitBottom = data[2];
+        limitTop = data[3];
 
         SoundManager.SetBgMusicVolume(0);
         StartCoroutine(textureAnim());
