@@ -66,7 +66,7 @@ public class Window_WinBigWin : WindowBase
     {
 
         base.OnWindowShow();
-        StartCoroutine(hideD());
+        StartCoroutine(hideDelayed());
 
     }
 
@@ -86,13 +86,13 @@ public class Window_WinBigWin : WindowBase
 
     }
 
-    IEnumerator hideD()
+    IEnumerator hideDelayed()
     {
         yield return new WaitForSeconds(0.6f);
         // Count-up time grows from 3 s at limitBottom to 5 s at limitTop; e.g. bottom 1, top 11,
         // bet 6 gives 3 + 0.5 × 2 = 4 s.
-        float du = 3.0f + (totalBetMul - limitBottom) / (limitTop - limitBottom) * 2.0f;
-        TweenValue tv = TweenValue.BeginUILabel(moneyLabel, moneyLabel.transform, du, 0, winAmount, "{0:0}");
+        float duration = 3.0f + (totalBetMul - limitBottom) / (limitTop - limitBottom) * 2.0f;
+        TweenValue tv = TweenValue.BeginUILabel(moneyLabel, moneyLabel.transform, duration, 0, winAmount, "{0:0}");
         tv.callWhenFinished = "OnEndTweenMoney";
 
 
