@@ -25,5 +25,5 @@ for (int frame = 1; frame <= 400; frame++)
         window.hideClick();
     MonoBehaviour.Frame();
     if (frame % 25 == 0)
-        Console.WriteLine($"{frame * 0.02}s {window.moneyLabel.GetComponent<UILabel>().text} music {SoundManager.bgMusicVolume} [{string.Join(",", SoundManager.playingFX)}] shown {window.gameObject.activeSelf}");
+        Console.WriteLine($"{frame * Time.deltaTime}s {window.moneyLabel.GetComponent<UILabel>().text} music {SoundManager.bgMusicVolume} [{string.Join(",", SoundManager.playingFX)}] shown {window.gameObject.activeSelf}");
 }
