@@ -1,4 +1,4 @@
-// The start: does the host's part, as the window's prefab and the game would.
+// Runs the window, doing the host's part as its prefab and the game would.
 using System;
 using UnityEngine;
 
